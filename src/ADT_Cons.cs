@@ -1,4 +1,3 @@
-using RTS = ap.Runtime;
 
 #pragma warning disable 109
 
@@ -194,5 +193,80 @@ namespace ap {
       this._4 = _4;
     }
   } // EOF class Con4_c
+
+  internal sealed class Con5_a : Data {
+    internal Tuple2_ab _1;
+    internal Data _2;
+    internal Tuple2_h _3;
+    internal Tuple2_ab _4;
+    internal Data _5;
+    internal Con5_a(Tuple2_ab _1, Data _2, Tuple2_h _3, Tuple2_ab _4, Data _5, int tag) : base(tag) {
+      this._1 = _1;
+      this._2 = _2;
+      this._3 = _3;
+      this._4 = _4;
+      this._5 = _5;
+    }
+  } // EOF class Con5_a
+
+  internal sealed class Con5_b : Data {
+    internal Tuple2_ac _1;
+    internal Tuple2_ad _2;
+    internal Tuple2_ac _3;
+    internal Tuple2_ad _4;
+    internal Tuple2_az _5;
+    internal Con5_b(Tuple2_ac _1, Tuple2_ad _2, Tuple2_ac _3, Tuple2_ad _4, Tuple2_az _5, int tag) : base(tag) {
+      this._1 = _1;
+      this._2 = _2;
+      this._3 = _3;
+      this._4 = _4;
+      this._5 = _5;
+    }
+  } // EOF class Con5_b
+
+  internal sealed class Con5_c : Data {
+    internal Tuple2_ab _1;
+    internal Data _2;
+    internal Tuple2_z _3;
+    internal Tuple2_ad _4;
+    internal Tuple2_ad _5;
+    internal Con5_c(Tuple2_ab _1, Data _2, Tuple2_z _3, Tuple2_ad _4, Tuple2_ad _5, int tag) : base(tag) {
+      this._1 = _1;
+      this._2 = _2;
+      this._3 = _3;
+      this._4 = _4;
+      this._5 = _5;
+    }
+  } // EOF class Con5_c
+
+  internal sealed class Con5_d : Data {
+    internal Tuple2_h _1;
+    internal Tuple2_h _2;
+    internal Tuple2_ab _3;
+    internal Data _4;
+    internal Tuple2_az _5;
+    internal Con5_d(Tuple2_h _1, Tuple2_h _2, Tuple2_ab _3, Data _4, Tuple2_az _5, int tag) : base(tag) {
+      this._1 = _1;
+      this._2 = _2;
+      this._3 = _3;
+      this._4 = _4;
+      this._5 = _5;
+    }
+  } // EOF class Con5_d
+
+  internal sealed class Con5_e : Data {
+    internal Tuple2_aw _1;
+    internal Tuple2_ad _2;
+    internal Tuple2_h _3;
+    internal Tuple2_ab _4;
+    internal Data _5;
+    internal Con5_e(Tuple2_aw _1, Tuple2_ad _2, Tuple2_h _3, Tuple2_ab _4, Data _5, int tag) : base(tag) {
+      this._1 = _1;
+      this._2 = _2;
+      this._3 = _3;
+      this._4 = _4;
+      this._5 = _5;
+    }
+  } // EOF class Con5_e
 
 } // EOF namespace ap

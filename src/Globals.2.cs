@@ -289,6 +289,26 @@ return new Con3_a(binders,target,replacement,0);}
 		
 	
 /// <summary>
+/// Runs the scanners in order from position, each one on where the previous one stopped, and
+/// joins what they read. A scanner that finds nothing makes Clos_a.X throw gj, and the whole scan
+/// gives null.
+/// </summary>
+internal static Tuple2_h kb(Tuple2_a scanners, int position){Fun step = new Clos_a();
+Tuple2_an read = new Tuple2_an(null,position);
+try{
+while( scanners != null ){
+read = step.X(new Tuple2_am(scanners._1,read));
+scanners = scanners._2;}}
+catch(ao.Real.FOUNDNONE){
+return null;}
+Tuple2_m pieces = null;
+for( Tuple2_m piece = read._1; piece != null; piece = piece._2 ){
+pieces = new Tuple2_m(piece._1,pieces);}
+return new Tuple2_h(lw(pieces),read._2);}
+		
+		
+	
+/// <summary>
 /// Same append for Tuple2_aq lists, with first copied and second shared.
 /// </summary>
 internal static Tuple2_aq kc(Tuple2_aq first, Tuple2_aq second){bool isEmpty = first == null;
@@ -817,6 +837,15 @@ Tuple2_bw result = kw(0,new Tuple2_ab(left,right));
 Tuple2_m first = kx(result._2);
 Tuple2_m second = ky(result._1);
 return ku(first,new Tuple2_m("",second));}
+
+		
+		
+	
+// FunPrettyPrinter: placeholder, being written
+internal static Tuple2_bw kw(int depth, Tuple2_ab judgement){throw null;}
+internal static Tuple2_m kx(Tuple2_bh definitions){throw null;}
+internal static Tuple2_m ky(Tuple2_m lines){throw null;}
+internal static Tuple2_bu lk(Data term, Data type){throw null;}
 }
 
 }

@@ -5,6 +5,212 @@ namespace ap
   internal partial class Globals {
 
     /// <summary>
+    /// Renders a judgement: the expression, then " : type" when annotations are on outside proof
+    /// mode. A variable, lemma or substitution takes one line; a value goes through pc, where a
+    /// procedure spans several, and the type then follows its last line.
+    /// </summary>
+    internal static Tuple2_m lb(int vdke, bool vdkf, bool vdkg, bool vdkh, bool vdki, Tuple2_ab vdkj)
+    {
+      bool isTrue = true;
+      Data exp = vdkj._1;
+      Tuple2_m lines;
+      string line;
+      while(exp.con == 4)
+      { exp = ((Con2_g)exp)._1; }
+      switch(exp.con)
+      {
+        case 1:
+          {
+            Con2_d value = (Con2_d)exp;
+            lines = pc(vdke, vdkf, vdkg, vdkh, vdki, new Tuple2_ab(value._1, value._2));
+            break;
+          }
+        case 2:
+          {
+            // A lemma prints as "P, Q |- R".
+            Con2_f lemma = (Con2_f)exp;
+            Clos_cp toText = new Clos_cp(vdki, vdkg, vdkf);
+            line = kl(", ", km(toText, lemma._1));
+            line = line + " |- ";
+            line = line + ik(vdkf, vdkg, vdki, lemma._2);
+            lines = new Tuple2_m(line, null);
+            break;
+          }
+        case 3:
+          {
+            // A substitution prints as "e : T {\ x . M e2 : E2; |- E}".
+            Con5_a subst = (Con5_a)exp;
+            line = kl(" | ", lb(vdke, vdkf, vdkg, vdkh, vdki, subst._1));
+            line = line + " {\\ ";
+            line = line + hv.v(subst._3);
+            line = line + " . ";
+            line = line + ik(vdkf, vdkg, vdki, subst._2);
+            line = line + " ";
+            line = line + kl(" | ", lb(vdke, vdkf, vdkg, vdkh, vdki, subst._4));
+            line = line + "; |- ";
+            line = line + ik(vdkf, vdkg, vdki, subst._5);
+            line = line + "}";
+            lines = new Tuple2_m(line, null);
+            break;
+          }
+        default:
+          {
+            Con2_a variable = (Con2_a)exp;
+            lines = new Tuple2_m(hv.v(new Tuple2_h(variable._1, variable._2)), null);
+            break;
+          }
+      }
+      if(!(vdkh) || vdki == isTrue)
+      { return lines; }
+      Tuple2_m last = lines;
+      while(last._2 != null)
+      { last = last._2; }
+      last._1 = last._1 + " : " + ik(vdkf, vdkg, vdki, vdkj._2);
+      return lines;
+    }
+
+    /// <summary>
+    /// Renders the arguments of a jump or call, one string each, every one but the last ending in
+    /// ", " since the callers join them with lw. An argument prints as its judgement, then
+    /// " : goal" when annotations are on outside proof mode.
+    /// </summary>
+    internal static Tuple2_m lc(int vdkk, bool vdkl, bool vdkm, bool vdkn, bool vdko, Tuple2_z vdkp)
+    {
+      bool isTrue = true;
+      if(vdkp == null)
+      { return null; }
+      Tuple2_aa argument = vdkp._1;
+      string text = kl(" | ", lb(vdkk, vdkl, vdkm, vdkn, vdko, argument._1));
+      if(vdkn && vdko != isTrue)
+      { text = text + " : " + ik(vdkl, vdkm, vdko, argument._2); }
+      Tuple2_m rest = lc(vdkk, vdkl, vdkm, vdkn, vdko, vdkp._2);
+      if(!(rest == null))
+      { text = text + ", "; }
+      return new Tuple2_m(text, rest);
+    }
+
+    /// <summary>
+    /// Right fold over the configurations: the tail is folded first, then the head is combined
+    /// with the result through ad.
+    /// </summary>
+    internal static Tuple2_aq le(Fun vnqa, Tuple2_aq uuka, Tuple2_o uukb)
+    {
+      if(!(uukb == null))
+      {
+        uuka = le(vnqa, uuka, uukb._2);
+        return vnqa.ad(new Tuple2_ay(uukb._1, uuka));
+      }
+      return uuka;
+    }
+
+    internal static Tuple2_j lf(Fun vnqb, Tuple2_z uukc)
+    {
+      if(!(uukc == null))
+      {
+        Data mapped = vnqb.K(uukc._1);
+        Tuple2_j rest = lf(vnqb, uukc._2);
+        return new Tuple2_j(mapped, rest);
+      }
+      return null;
+    }
+
+    /// <summary>
+    /// The same right fold as le, over a list of terminal numbers, combining through ac.
+    /// </summary>
+    internal static Tuple2_aq lh(Fun vnqc, Tuple2_aq uukd, Tuple2_i uuke)
+    {
+      if(!(uuke == null))
+      {
+        uukd = lh(vnqc, uukd, uuke._2);
+        return vnqc.ac(new Tuple2_ax(uuke._1, uukd));
+      }
+      return uukd;
+    }
+
+    /// <summary>
+    /// The name of a terminal in src/LoopW.grm, for the repair messages. The terminals that no
+    /// rule uses are named TOK and their number there.
+    /// </summary>
+    internal static string lj(int vdkq)
+    {
+      switch(vdkq)
+      {
+        case 1: return "EOF";
+        case 2: return "ID";
+        case 3: return "NUM";
+        case 8: return "LPAREN";
+        case 9: return "RPAREN";
+        case 11: return "LBRACE";
+        case 12: return "RBRACE";
+        case 13: return "LBRACK";
+        case 14: return "RBRACK";
+        case 15: return "COMMA";
+        case 16: return "SEMI";
+        case 17: return "COLON";
+        case 18: return "ASSIGN";
+        case 19: return "EQ";
+        case 20: return "LT";
+        case 21: return "LE";
+        case 22: return "PLUS";
+        case 23: return "MINUS";
+        case 24: return "STAR";
+        case 25: return "SLASH";
+        case 26: return "TILDE";
+        case 27: return "DOLLAR";
+        case 28: return "PIPEGT";
+        case 29: return "LARROW";
+        case 30: return "DCOLON";
+        case 31: return "DGT";
+        case 32: return "WILD";
+        case 33: return "TURNSTILE";
+        case 34: return "BACKSLASH";
+        case 35: return "DOT";
+        case 60: return "CALL";
+        case 61: return "CST";
+        case 62: return "DEC";
+        case 63: return "END";
+        case 64: return "FOR";
+        case 65: return "IN";
+        case 66: return "INC";
+        case 67: return "JUMP";
+        case 68: return "NAT";
+        case 69: return "OUT";
+        case 70: return "PROC";
+        case 71: return "UNTIL";
+        case 72: return "VAR";
+        default: return "TOK" + iv(vdkq);
+      }
+    }
+
+    /// <summary>
+    /// Indentation for depth vdkd: two spaces a level.
+    /// </summary>
+    internal static string ll(int vdkd)
+    {
+      return new string(' ', 2 * vdkd);
+    }
+
+    internal static Tuple2_m lm(Fun vnqd, Tuple2_ad uukf)
+    {
+      return no(vnqd, uukf);
+    }
+
+    /// <summary>
+    /// Pairs each name, in order, with its entry in vehr; a name that vehr lacks throws fq.
+    /// vnqf is not used.
+    /// </summary>
+    internal static Tuple2_ad lp(Fun vnqe, Fun vnqf, Tuple2_ac uukg, Tuple2_ad vehr)
+    {
+      Clos_ct lookup = new Clos_ct(vehr, vnqe);
+      return lq(lookup, uukg);
+    }
+
+    internal static Tuple2_ad lq(Fun vnqg, Tuple2_ac uukh)
+    {
+      return ms(vnqg, uukh);
+    }
+
+    /// <summary>
     /// Renders one statement as a head line plus indented body lines. vdkc is the indent depth,
     /// vdka selects LaTeX keywords, vdjz turns annotations on, and vdjy selects proof mode. The
     /// loop only repeats for tag 8, which unwraps a node and dispatches again. Every other tag
@@ -1179,6 +1385,16 @@ namespace ap
       report = report + "]\n\n";
       veif = report + veif;
       return mk(veig._1, veig._2, veig._3, veif);
+    }
+
+    /// <summary>
+    /// Reports a failed check through jc and gives false, so that callers can chain
+    /// "ok || mk(...)" and every enclosing rule adds its own report.
+    /// </summary>
+    internal static bool mk(string veik, Tuple2_l veil, Tuple2_l veim, string vein)
+    {
+      jc(veik, veil, veim, vein);
+      return false;
     }
 
     /// <summary>

@@ -756,6 +756,16 @@ internal partial class Globals {
         return lw(parts);
     }
 
+    /// <summary>
+    /// Reports an error at a source span on bj as "file:line.col-line.col: message" and returns,
+    /// so the caller can go on. Every report sets bl, which makes the run fail at its end.
+    /// </summary>
+    internal static void jc(string file, Tuple2_l from, Tuple2_l to, string message) {
+        bl._1 = true;
+        string span = iv(from._1) + "." + iv(from._2) + "-" + iv(to._1) + "." + iv(to._2);
+        bj.WriteLine(file + ":" + span + ": " + message);
+    }
+
     internal static Tuple2_aq jd(Tuple2_i list, Fun function) {
         Fun wrapped = new Clos_t(function);
         return lh(wrapped, null, list);

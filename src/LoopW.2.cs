@@ -516,6 +516,37 @@ if(!( af == (Tuple2_ac)null))
          ,vcfr._2);
    }
    /// <summary>
+   /// Free term variables of a formula. A clause binds its first names in both parts and its
+   /// second names in the second part; an assertion variable and $ have none.
+   /// </summary>
+   internal sealed override Tuple2_ac C(Data vhgq)
+   {
+      switch(vhgq.con)
+      {
+         case 1:
+         {
+      Con1_a au = (Con1_a) vhgq;
+      return Globals.hy.C(au._1);
+         }
+         case 3:
+         {
+      Con4_a av = (Con4_a) vhgq;
+      Tuple2_ac bq = Globals.jl(new Clos_bv(),null,Globals.im(this,av._2));
+      bq = Globals.jx(new Clos_k(av._1),bq);
+      Tuple2_ac cr = Globals.jl(new Clos_bv(),null,Globals.im(this,av._4));
+      cr = Globals.jx(new Clos_l(av._3,av._1),cr);
+      return Globals.jj(Globals.au,new Tuple2_ah(bq,cr));
+         }
+         case 4:
+         {
+      Con2_d cs = (Con2_d) vhgq;
+      Tuple2_ah ct = new Tuple2_ah(Globals.hy.C(cs._1),Globals.hy.C(cs._2));
+      return Globals.jj(Globals.au,ct);
+         }
+      }
+      return (Tuple2_ac)null;
+   }
+   /// <summary>
    /// Substitutes the second variable for the first in every term of the list; names are compared
    /// as strings and then by index.
    /// </summary>

@@ -8,4 +8,7 @@ public sealed class LoopW
   static LoopW() {
     ap.Globals.ov();
   }
+
+  static void Main() {
+  }
 }

@@ -1,3 +1,4 @@
+using ap;
 using ax;
 namespace aw.TermMatchUnif
 {
