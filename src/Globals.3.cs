@@ -1411,6 +1411,57 @@ namespace ap
     }
 
     /// <summary>
+    /// Parses with no step limit (ML-Yacc's ssParse) from the configuration that mw handed on.
+    /// Each shift puts the new configuration on the queue uvji and takes the oldest off, so the
+    /// repair nu always sees the same number of them. An ERROR goes through nu, and ACCEPT gives
+    /// the value on top of the stack.
+    /// </summary>
+    internal static Data mm(Tuple2_g vdla, Tuple2_e vdlb, Tuple2_b uvji)
+    {
+      while(true)
+      {
+        if(vdlb == null)
+        { throw gm; }
+        Tuple2_f current = vdla._1;
+        Tuple3_a currentInfo = current._2;
+        Data action = mx(gv, 87, gz, 343, 0, new Tuple2_bf(vdlb._1._1, current._1));
+        switch(action.con)
+        {
+          case 1:
+            {
+              Con1_e shift = (Con1_e)action;
+              vdlb = new Tuple2_e(new Tuple2_f(shift._1, currentInfo), vdlb);
+              vdla = new Clos_j().ae(new Tuple2_ap(current, vdla));
+              Tuple2_y taken = mn(uvji._1, new Tuple2_c(new Tuple2_d(vdlb, vdla), uvji._2));
+              uvji = taken._2;
+              break;
+            }
+          case 2:
+            {
+              Con1_c reduce = (Con1_c)action;
+              Tuple3_h reduced = my(reduce._1, currentInfo._2, vdlb, hi);
+              vdlb = reduced._3;
+              if(vdlb == null)
+              { throw gk; }
+              int target = mz(gv, 87, gz, 343, 0, new Tuple2_bf(vdlb._1._1, reduced._1));
+              vdlb = new Tuple2_e(new Tuple2_f(target, reduced._2), vdlb);
+              break;
+            }
+          case 3:
+            { return vdlb._1._2._1; }
+          default:
+            {
+              Tuple3_g repaired = nu(vdla, vdlb, uvji);
+              vdla = repaired._1;
+              vdlb = repaired._2;
+              uvji = repaired._3;
+              break;
+            }
+        }
+      }
+    }
+
+    /// <summary>
     /// A two-list queue. The front element is taken from uvjh. When the front is empty, the back
     /// list uvjg is reversed to become the new front; the loop reverses it twice in total, so the
     /// inner loop's rebuild is undone. When both lists are empty, it raises the LrParser error.

@@ -525,6 +525,93 @@ namespace ap {
 			return null;
 		}
 
+		/// <summary>
+		/// ML-Yacc's error repair, at an ERROR with the configurations of the last shifts queued.
+		/// Every insertion, substitution and deletion of up to three tokens is tried at each of
+		/// them (kj), and the first of those that parse furthest is reported and made; the parse
+		/// goes on from the queued configuration it was made at. When none helps, the error is
+		/// reported and ParseError raised.
+		/// </summary>
+		internal static Tuple3_g nu(Tuple2_g lexPair, Tuple2_e stack, Tuple2_b queue) {
+			Tuple2_f token = lexPair._1;
+			Tuple2_c newestFirst = null;
+			try {
+				while (true) {
+					Tuple2_y taken = mn(queue._1, queue._2);
+					newestFirst = new Tuple2_c(taken._1, newestFirst);
+					queue = taken._2;
+				}
+			} catch (ao.LrParser.Fifo.Empty) {
+			}
+			Tuple2_c oldestFirst = null;
+			for (Tuple2_c entry = newestFirst; entry != null; entry = entry._2) {
+				oldestFirst = new Tuple2_c(entry._1, oldestFirst);
+			}
+			// Each configuration is numbered by how many shifts it lies before the error.
+			Tuple2_o numbered = ne(new Clos_a(), gp, oldestFirst)._2;
+			Tuple2_aq changes = nb(numbered, new Clos_f());
+			changes = kc(nb(numbered, new Clos_e()), changes);
+			changes = kc(nb(numbered, new Clos_d()), changes);
+			changes = kc(nb(numbered, new Clos_j()), changes);
+			changes = kc(nb(numbered, new Clos_a()), changes);
+			changes = kc(nb(numbered, new Clos_c()), changes);
+			int maxDist = nc(new Clos_a(), 0, changes);
+			changes = oe(new Clos_eb(maxDist), null, changes);
+			if (changes == null) {
+				Tuple3_d location = hi.u(new Tuple2_l(token._2._2, token._2._2));
+				jc(location._1, location._2, location._3, "syntax error found at " + lj(token._1));
+				throw gq;
+			}
+			Tuple6_a change = changes._1;
+			new Clos_a().al(change);
+			Tuple2_c found = newestFirst;
+			for (int n = change._1; n > 0 && found != null; n--) {
+				found = found._2;
+			}
+			if (found == null) {
+				throw gr;
+			}
+			Tuple2_e foundStack = found._1._1;
+			Tuple2_g repaired = found._1._2;
+			for (Tuple2_ar orig = change._3; orig != null; orig = orig._2) {
+				repaired = new Clos_j().ae(new Tuple2_ap(orig._1, repaired));
+			}
+			repaired = nz(new Clos_c(), repaired, change._2);
+			// The configurations before the one repaired, newest first, are the back of a queue.
+			queue = bo.h(new Tuple2_y(new Tuple2_d(foundStack, repaired), new Tuple2_b(null, found._2)));
+			Tuple5_a result = mw(repaired, foundStack, queue, change._1);
+			return new Tuple3_g(result._1, result._2, result._3);
+		}
+
+		/// <summary>
+		/// ML-Yacc's parse over the token stream: distanceParse (mw) looks 15 shifts ahead,
+		/// repairing errors with nu on the way, and mm parses the rest. Gives the value of the
+		/// start symbol.
+		/// </summary>
+		internal static Data nv(Tuple1_c stream) {
+			Data node = stream._1;
+			Tuple2_g lexPair;
+			if (node.con == 1) {
+				Tuple2_f token = ((Con1_b)node)._1.U();
+				Tuple1_c rest = new Tuple1_c(node);
+				stream._1 = new Con2_e(token, rest, 0);
+				lexPair = new Tuple2_g(token, rest);
+			} else {
+				Con2_e read = node as Con2_e;
+				lexPair = new Tuple2_g(read._1, read._2);
+			}
+			int leftPos = lexPair._1._2._2;
+			Tuple2_e stack = new Tuple2_e(new Tuple2_f(0, new Tuple3_a(fi, leftPos, leftPos)), null);
+			Tuple2_b queue = bo.h(new Tuple2_y(new Tuple2_d(stack, lexPair), bm));
+			Tuple5_a result = mw(lexPair, stack, queue, 15);
+			// mw stops with an action only at ACCEPT or ERROR, and with none when its steps ran out.
+			while (result._5 != null && result._5._1.con != 3) {
+				Tuple3_g repaired = nu(result._1, result._2, result._3);
+				result = mw(repaired._1, repaired._2, repaired._3, result._4);
+			}
+			return mm(result._1, result._2, result._3);
+		}
+
 		internal static void nw(Fun action, Tuple2_a list) {
 			while (list != null) {
 				action.S(list._1);

@@ -141,6 +141,193 @@ internal sealed class Clos_ec : Fun
       this._7 = _7;
       this._8 = _8;
    }
+   /// <summary>
+   /// The lexer: gives the next token. The first call reads the whole input into the buffer _3
+   /// (length _4); _5 is the index of the next character and _6 the position of the buffer's
+   /// start, so the first character is at 2 as in ML-Lex, and a token spans from its position to
+   /// that plus its length. _8 is the start state: 1 in the text, 2 inside a comment, whose
+   /// nesting depth is Globals.hj and whose start is Globals.hl. Each newline adds a line to
+   /// Globals.hg and its position to Globals.hh. An illegal character is reported and skipped;
+   /// at the end of the input it gives EOF, again on every later call.
+   /// </summary>
+   internal sealed override Tuple2_f U()
+   {
+      if(! _7._1)
+      {
+      _6._1 = _6._1 + _5._1;
+      _3._1 = _1.ReadToEnd();
+      _4._1 = _3._1.Length;
+      _5._1 = 0;
+      _7._1 = true;
+      }
+      string yyb = _3._1;
+      int yybl = _4._1;
+      while(true)
+      {
+      int i0 = _5._1;
+      int yypos = _6._1 + i0;
+      if(i0 >= yybl)
+      {
+         if(_8._1 == 2)
+         {
+         _8._1 = 1;
+         Globals.ke(Globals.hl._1,Globals.hl._1 + 2,"unterminated comment");
+         }
+         return new Tuple2_f(1,new Tuple3_a(Globals.fi,yypos,yypos));
+      }
+      char au = yyb[i0];
+      char av = i0 + 1 < yybl ? yyb[i0 + 1] : '\0';
+      int i = i0 + 1;
+      if(au == '\n')
+      {
+         Globals.hg._1 = Globals.hg._1 + 1;
+         Globals.hh._1 = new Tuple2_k(yypos,Globals.hh._1);
+         _5._1 = i;
+         continue;
+      }
+      if(_8._1 == 2)
+      {
+         if(au == '(' && av == '*')
+         {
+         Globals.hj._1 = Globals.hj._1 + 1;
+         i++;
+         }
+         else if(au == '*' && av == ')')
+         {
+         Globals.hj._1 = Globals.hj._1 - 1;
+         i++;
+         if(Globals.hj._1 == 0)
+            _8._1 = 1;
+         }
+         _5._1 = i;
+         continue;
+      }
+      if(Globals.kh(au))
+      {
+         _5._1 = i;
+         continue;
+      }
+      string yytext;
+      if((au >= 'a' && au <= 'z') || (au >= 'A' && au <= 'Z'))
+      {
+         while(i < yybl && ((yyb[i] >= 'a' && yyb[i] <= 'z') || (yyb[i] >= 'A' && yyb[i] <= 'Z')
+            || (yyb[i] >= '0' && yyb[i] <= '9') || yyb[i] == '_' || yyb[i] == '\''))
+            i++;
+         _5._1 = i;
+         yytext = yyb.Substring(i0,i - i0);
+         Clos_dr bq = new Clos_dr(yytext);
+         Tuple2_l cr = new Tuple2_l(yypos,yypos + yytext.Length);
+         // A keyword is made by the constructor the table hp holds for it.
+         for(Tuple2_v cs = Globals.hp; cs != null; cs = cs._2)
+         {
+            if(bq.V(cs._1))
+               return cs._1._2.t(cr);
+         }
+         return new Tuple2_f(2,new Tuple3_a(new Con1_b(bq,0),cr._1,cr._2));
+      }
+      if(au >= '0' && au <= '9')
+      {
+         while(i < yybl && yyb[i] >= '0' && yyb[i] <= '9')
+            i++;
+         _5._1 = i;
+         yytext = yyb.Substring(i0,i - i0);
+         int ct = Globals.ki(yytext)._1;
+         return new Tuple2_f(3,new Tuple3_a(new Con1_b(new Clos_eb(ct),26),yypos,yypos + yytext.Length));
+      }
+      int term;
+      switch(au)
+      {
+         case '(':
+         if(av == '*')
+         {
+            _8._1 = 2;
+            Globals.hj._1 = 1;
+            Globals.hl._1 = yypos;
+            _5._1 = i + 1;
+            continue;
+         }
+         term = 8;
+         break;
+         case ')': term = 9; break;
+         case '{': term = 11; break;
+         case '}': term = 12; break;
+         case '[': term = 13; break;
+         case ']': term = 14; break;
+         case ',': term = 15; break;
+         case ';': term = 16; break;
+         case ':':
+         if(av == '=')
+         {
+            term = 18;
+            i++;
+         }
+         else if(av == ':')
+         {
+            term = 30;
+            i++;
+         }
+         else
+            term = 17;
+         break;
+         case '=': term = 19; break;
+         case '<':
+         if(av == '=')
+         {
+            term = 21;
+            i++;
+         }
+         else if(av == '-')
+         {
+            term = 29;
+            i++;
+         }
+         else
+            term = 20;
+         break;
+         case '+': term = 22; break;
+         case '-': term = 23; break;
+         case '*': term = 24; break;
+         case '/': term = 25; break;
+         case '~': term = 26; break;
+         case '$': term = 27; break;
+         case '|':
+         if(av == '>')
+         {
+            term = 28;
+            i++;
+         }
+         else if(av == '-')
+         {
+            term = 33;
+            i++;
+         }
+         else
+            term = -1;
+         break;
+         case '>':
+         if(av == '>')
+         {
+            term = 31;
+            i++;
+         }
+         else
+            term = -1;
+         break;
+         case '_': term = 32; break;
+         case '\\': term = 34; break;
+         case '.': term = 35; break;
+         default: term = -1; break;
+      }
+      _5._1 = i;
+      if(term < 0)
+      {
+         yytext = yyb.Substring(i0,i - i0);
+         Globals.ke(yypos,yypos + yytext.Length,"illegal character " + yytext);
+         continue;
+      }
+      return new Tuple2_f(term,new Tuple3_a(Globals.fi,yypos,_6._1 + i));
+      }
+   }
 }
 internal sealed class Clos_f : Fun
 {
