@@ -560,6 +560,7 @@ namespace ap {
 			if (changes == null) {
 				Tuple3_d location = hi.u(new Tuple2_l(token._2._2, token._2._2));
 				jc(location._1, location._2, location._3, "syntax error found at " + lj(token._1));
+				aq = null;
 				throw gq;
 			}
 			Tuple6_a change = changes._1;
