@@ -793,8 +793,8 @@ if(!(  cs.Equals(ct)))
       return new Tuple2_g(cv._1,cv._2);
    }
    /// <summary>
-   /// Checks for the version flag, which is true for "-version" and also for any argument that
-   /// starts with "-v", such as "-verbose".
+   /// Checks for the verbose flag: any argument that starts with "-v", such as "-verbose", but
+   /// "-version", which Clos_a.am checks.
    /// </summary>
    internal sealed override bool am(string vkpp)
    {

@@ -101,9 +101,8 @@ namespace ap {
       Data vkaw = _3.k();
       Tuple2_j vkax = _2.j();
       Data vkay = _1.k();
-      // vkaw is used twice: once as its own field and once inside both halves of the built pair.
-      // All three places share one value, so _3 is evaluated only once.
-      return new Con5_a(vkat, vkaw, vkau, new Tuple2_ab(new Con2_f(vkax, vkaw, 2),vkaw), vkay, 3);
+      // The inline lemma proves the equation vkay, as the judgement of rule 53 does.
+      return new Con5_a(vkat, vkaw, vkau, new Tuple2_ab(new Con2_f(vkax, vkay, 2),vkay), vkay, 3);
     }
   }
   internal sealed class Clos_as : Fun {

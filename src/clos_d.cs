@@ -370,9 +370,7 @@ namespace ap
                         var p5 = (Con2_d)vhfp;
                         var _12 = p5._1;
                         var _13 = Globals.ig.C(_12);
-                        // Both sides of this pair are taken from the same first field; the second
-                        // field is not used.
-                        var _14 = Globals.ig.C(_12);
+                        var _14 = Globals.ig.C(p5._2);
                         var _15 = new Tuple2_ah(_13, _14);
                         return Globals.jj(Globals.au, _15);
                     }

@@ -107,4 +107,11 @@ public class LoopWTests
         var (code, output) = LoopW.Check(Count.Replace("inc(x : nat(0));", "inc(x : nat(0))"), "-v");
         Assert.Equal((1, "parsing prog.lw\nprog.lw:3.1-3.1: syntax error: inserting  SEMI\nchecking the proofs\ntranslating\ntype checking the translation\n"), (code, output));
     }
+
+    [Fact]
+    public void ARewritingByAnInlineLemmaChecks()
+    {
+        var (code, output) = LoopW.Check("var x : nat(0) := 0 : nat(0) : nat(0);\nx : nat(0 + 0) := x : nat(0) {\\ k . nat(k) nat(0) |- (0 = 0 + 0)} : nat(0 + 0);\n|> [x:nat(0 + 0)]\n|> [x:nat(0 + 0)]\n|> [x:nat(0 + 0)]\n");
+        Assert.Equal((0, "prog.lw: checked\n"), (code, output));
+    }
 }
