@@ -841,11 +841,186 @@ return ku(first,new Tuple2_m("",second));}
 		
 		
 	
-// FunPrettyPrinter: placeholder, being written
-internal static Tuple2_bw kw(int depth, Tuple2_ab judgement){throw null;}
-internal static Tuple2_m kx(Tuple2_bh definitions){throw null;}
-internal static Tuple2_m ky(Tuple2_m lines){throw null;}
-internal static Tuple2_bu lk(Data term, Data type){throw null;}
+/// <summary>
+/// FunPrettyPrinter: prints the judgement (term, type) as lines indented by ll(depth), with the
+/// definitions hoisted out of it, oldest first. A lambda, together with the lambdas that are its
+/// body, becomes the definition "fun fN (x (* : T *)) ... =", N counted by ie, and prints as fN;
+/// a chain of lets prints as one let ... in ... end. Any other term is one line, open +
+/// children joined by separator + close, unless its last child takes several lines: then that
+/// child goes below, one level deeper, and close gets a line of its own.
+/// </summary>
+internal static Tuple2_bw kw(int depth, Tuple2_ab judgement){Data term = judgement._1;
+Data type = judgement._2;
+string indent = ll(depth);
+Clos_c printer = new Clos_c();
+Tuple2_m lines = null;
+Tuple2_bh newest = null;
+Tuple2_al children = null;
+string open = "";
+string separator = ", ";
+string close = "";
+Tuple2_bw part;
+Tuple2_bh item;
+switch(term.con){case 1:{
+open = "0";
+break;}
+case 2:{
+Con2_a variable = term as Con2_a;
+open = hv.v(new Tuple2_h(variable._1,variable._2));
+break;}
+case 3:{
+Con3_e iteration = term as Con3_e;
+open = "iter (";
+close = ")";
+children = new Tuple2_al(iteration._1,new Tuple2_al(iteration._2,new Tuple2_al(iteration._3,null)));
+break;}
+case 4:
+case 12:{
+Con3_f application = term as Con3_f;
+separator = " ";
+if(!(application._2 == null))
+{separator = " (* {" + kl(", ",km(printer,application._2)) + "} *) ";}
+children = new Tuple2_al(application._1,new Tuple2_al(application._3,null));
+break;}
+case 5:{
+string parameters = "";
+while(term.con == 5){Con2_l lambda = term as Con2_l;
+if(type.con == 0)
+{Con3_a arrow = type as Con3_a;
+if(!(arrow._1 == null))
+{parameters += " (* {" + kl(", ",kk(hv,arrow._1)) + "} *)";}}
+parameters += " (" + kl(", ",lm(printer,lambda._1)) + ")";
+type = lambda._2._2;
+term = lambda._2._1;}
+part = kw(1,new Tuple2_ab(term,type));
+for(item = part._2; !(item == null); item = item._2){newest = new Tuple2_bh(item._1,newest);}
+ie._1 = ie._1 + 1;
+open = "f" + iv(ie._1);
+newest = new Tuple2_bh(new Tuple2_bi(open,parameters + " =\n" + kl("\n",part._1)),newest);
+break;}
+case 6:
+case 7:{
+Con2_d inner = term as Con2_d;
+open = "succ(";
+if(term.con == 7)
+{open = "pred(";}
+close = ")";
+children = new Tuple2_al(new Tuple2_ab(inner._1,inner._2),null);
+break;}
+case 8:{
+Con2_f lemma = term as Con2_f;
+open = kl(", ",km(ic,lemma._1));
+if(!(lemma._1 == null))
+{open += " ";}
+open = "lemma (* " + open + "|- " + ic.w(lemma._2) + " *)";
+break;}
+case 9:{
+Con2_k tuple = term as Con2_k;
+open = "(";
+if(!(tuple._1 == null))
+{open = "(* {" + kl(", ",km(printer,tuple._1)) + "} *) (";}
+close = ")";
+children = tuple._2;
+break;}
+case 10:{
+lines = new Tuple2_m(indent + "let",null);
+while(term.con == 10){Con3_d binding = term as Con3_d;
+string pattern = "(" + kl(", ",lm(printer,binding._1)) + ")";
+Data boundType = binding._2._2;
+if(boundType.con == 4)
+{Con2_c existential = boundType as Con2_c;
+if(!(existential._1 == null))
+{pattern = "(* {" + kl(", ",kk(hv,existential._1)) + "} *) " + pattern;}}
+pattern = ll(depth + 1) + "val " + pattern + " =";
+part = kw(depth + 2,binding._2);
+for(item = part._2; !(item == null); item = item._2){newest = new Tuple2_bh(item._1,newest);}
+if(!(part._1._2 == null))
+{lines = ku(lines,new Tuple2_m(pattern,part._1));}else{
+lines = ku(lines,new Tuple2_m(pattern + " " + part._1._1.TrimStart(),null));}
+type = binding._3._2;
+term = binding._3._1;}
+part = kw(depth + 1,new Tuple2_ab(term,type));
+for(item = part._2; !(item == null); item = item._2){newest = new Tuple2_bh(item._1,newest);}
+lines = ku(lines,new Tuple2_m(indent + "in",ku(part._1,new Tuple2_m(indent + "end",null))));
+break;}
+case 11:{
+Con4_c substitution = term as Con4_c;
+open = "subst (* \\" + hv.v(substitution._3) + ". " + ic.w(substitution._2) + " *) (";
+close = ")";
+children = new Tuple2_al(substitution._4,new Tuple2_al(substitution._1,null));
+break;}
+case 13:{
+Con2_m label = term as Con2_m;
+open = "label " + hv.v(label._1) + " in ";
+children = new Tuple2_al(label._2,null);
+break;}
+case 0:
+default:{
+open = iv(ph(term,type));
+break;}}
+if(lines == null)
+{open = indent + open;
+while(!(children == null)){part = kw(depth + 1,children._1);
+for(item = part._2; !(item == null); item = item._2){newest = new Tuple2_bh(item._1,newest);}
+children = children._2;
+if(!(children == null && !(part._1._2 == null)))
+{for(Tuple2_m line = part._1; !(line == null); line = line._2){open += line._1.TrimStart();
+if(!(line._2 == null))
+{open += " ";}}
+if(!(children == null))
+{open += separator;}}else{
+Tuple2_m below = part._1;
+if(!(close == ""))
+{below = ku(below,new Tuple2_m(indent + close,null));}
+lines = new Tuple2_m(open.TrimEnd(),below);}}
+if(lines == null)
+{lines = new Tuple2_m(open + close,null);}}
+Tuple2_bh definitions = null;
+while(!(newest == null)){definitions = new Tuple2_bh(newest._1,definitions);
+newest = newest._2;}
+return new Tuple2_bw(lines,definitions);}
+		
+		
+	
+/// <summary>
+/// Prints the definitions hoisted by kw in order, each as "fun " + name + text with text split at
+/// its line breaks, and an empty line between two definitions.
+/// </summary>
+internal static Tuple2_m kx(Tuple2_bh definitions){bool empty = definitions == null;
+if(!(empty))
+{Tuple2_m rest = kx(definitions._2);
+empty = rest == null;
+if(!(empty))
+{rest = new Tuple2_m("",rest);}
+string[] parts = ("fun " + definitions._1._1 + definitions._1._2).Split('\n');
+for(int index = parts.Length - 1; index >= 0; index--){rest = new Tuple2_m(parts[index],rest);}
+return rest;}
+return null;}
+		
+		
+	
+/// <summary>
+/// Puts kw's main lines under the header "val main =", one level (ll(1)) deeper.
+/// </summary>
+internal static Tuple2_m ky(Tuple2_m lines){Tuple2_m reversed = null;
+while(!(lines == null)){reversed = new Tuple2_m(ll(1) + lines._1,reversed);
+lines = lines._2;}
+while(!(reversed == null)){lines = new Tuple2_m(reversed._1,lines);
+reversed = reversed._2;}
+return new Tuple2_m("val main =",lines);}
+		
+		
+	
+/// <summary>
+/// Prints one judgement on its own, as pr needs: the lines are the definitions hoisted out of the
+/// term, as kx prints them, then an empty line and the term's lines; the string is the type.
+/// </summary>
+internal static Tuple2_bu lk(Data term, Data type){Tuple2_bw result = kw(0,new Tuple2_ab(term,type));
+Tuple2_m lines = result._1;
+bool empty = result._2 == null;
+if(!(empty))
+{lines = ku(kx(result._2),new Tuple2_m("",lines));}
+return new Tuple2_bu(lines,ic.w(type));}
 }
 
 }

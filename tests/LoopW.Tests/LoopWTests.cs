@@ -77,6 +77,30 @@ public class LoopWTests
     }
 
     [Fact]
+    public void FprintPrintsTheTranslation()
+    {
+        var (code, output) = LoopW.Run(LoopW.Root(), "-fprint", "examples/count.lw");
+        Assert.Equal((0, """
+            fun f1 (* {i} *) (i (* : nat(i) *)) (x (* : nat(i) *)) =
+              let
+                val (x (* : nat(s(i)) *)) = (succ(x))
+              in
+                (x)
+              end
+
+            val main =
+              let
+                val (x (* : nat(0) *)) = (0)
+                val (x (* : nat(3) *)) = iter (3, (x), f1)
+              in
+                (x)
+              end
+            examples/count.lw: checked
+
+            """), (code, output));
+    }
+
+    [Fact]
     public void VerboseNamesEachPhase()
     {
         var (code, output) = LoopW.Check(Count, "-v");
@@ -106,6 +130,21 @@ public class LoopWTests
     {
         var (code, output) = LoopW.Check(Count.Replace("inc(x : nat(0));", "inc(x : nat(0))"), "-v");
         Assert.Equal((1, "parsing prog.lw\nprog.lw:3.1-3.1: syntax error: inserting  SEMI\nchecking the proofs\ntranslating\ntype checking the translation\n"), (code, output));
+        Assert.Equal((1, "prog.lw:2.17-2.18: syntax error: deleting  RBRACK\n"), LoopW.Check(Count.Replace("inc(x : nat(0));", "inc(x : nat(0)) ];")));
+    }
+
+    [Fact]
+    public void ASyntaxErrorNoRepairMendsStopsTheRun()
+    {
+        var (code, output) = LoopW.Check("var var var", "-v");
+        Assert.Equal((1, "parsing prog.lw\nprog.lw:1.5-1.5: syntax error found at VAR\nLrParser.ParseError: Exception of type 'ao.LrParser.ParseError' was thrown.\n"), (code, output));
+    }
+
+    [Fact]
+    public void CommentsNestAndNamesAndNumeralsReadWhole()
+    {
+        var (code, output) = LoopW.Check("(* a (* nested *) comment *)\nvar x_1' : nat(12) := 12 : nat(12) : nat(12); (* 13 *)\n|> [x_1':nat(12)]\n|> [x_1':nat(12)]\n");
+        Assert.Equal((0, "prog.lw: checked\n"), (code, output));
     }
 
     [Fact]
@@ -113,5 +152,24 @@ public class LoopWTests
     {
         var (code, output) = LoopW.Check("var x : nat(0) := 0 : nat(0) : nat(0);\nx : nat(0 + 0) := x : nat(0) {\\ k . nat(k) nat(0) |- (0 = 0 + 0)} : nat(0 + 0);\n|> [x:nat(0 + 0)]\n|> [x:nat(0 + 0)]\n|> [x:nat(0 + 0)]\n");
         Assert.Equal((0, "prog.lw: checked\n"), (code, output));
+    }
+
+    [Fact]
+    public void LabelsJumpsProceduresAndCallsCheckAndTranslate()
+    {
+        const string label = "var x : nat(0) := 0 : nat(0) : nat(0);\nl : {a}~nat(a) :{\n  jump(l : {a}~nat(a) : {a}~nat(a) [0/a], x : nat(0) : nat(0))[x:nat(0)];\n  [0/a] |> {a}[x:nat(a)]\n  |> {a}[x:nat(a)]\n} {a}[x:nat(a)];\n[a/a] |> {a}[x:nat(a)]\n|> {a}[x:nat(a)]\n|> {a}[x:nat(a)]\n";
+        Assert.Equal((0, "prog.lw: checked\n"), LoopW.Check(label));
+        const string T = "proc({a} in nat(a); out nat(a))";
+        const string call = "var y : nat(0) := 0 : nat(0) : nat(0);\nvar p : " + T + " := proc({a} in n:nat(a); out y:nat(a)) {\n  y : nat(a) := n : nat(a);\n  |> [y:nat(a)]\n  |> [y:nat(a)]\n} : " + T + " : " + T + ";\ncall p : " + T + " [5/a] (5 : nat(5) : nat(5) : nat(5); y:nat(5)) end;\n|> [y:nat(5)]\n|> [y:nat(5)]\n|> [y:nat(5)]\n|> [y:nat(5)]\n";
+        Assert.Equal((0, "prog.lw: checked\n"), LoopW.Check(call));
+    }
+
+    [Fact]
+    public void ALoopCounterFreeInAConstantsTypeFailsTheLoop()
+    {
+        string program = File.ReadAllText(Path.Combine(LoopW.Root(), "examples/count.lw"));
+        var (code, output) = LoopW.Check("cst c : nat(i) = |- nat(i) : nat(i);\n" + program + "|> [x:nat(3)]\n");
+        Assert.Equal(1, code);
+        Assert.StartsWith("prog.lw:4.1-8.13: \nGamma: [c:nat(i)]\nOmega: [x:nat(0)]\nj: {}\nOmega': [x:nat(3)]\n\nProofChecker.checkSequence: T.FOR\n", output);
     }
 }
