@@ -682,8 +682,10 @@ namespace ap {
     catch (ao.IO.Io failure) {
      bj.WriteLine("cannot open "+failure._1._1+": "+failure._1._2.Message);}
     catch (Class_a failure) {
+     ok = false;
      bj.WriteLine(failure.ToString());}
     catch (System.Exception failure) {
+     ok = false;
      bj.WriteLine(failure.GetType().Name+": "+failure.Message+aq);}
     if (!ok) {
      System.Environment.ExitCode = 1;}

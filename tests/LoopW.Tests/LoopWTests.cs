@@ -162,6 +162,12 @@ public class LoopWTests
         const string T = "proc({a} in nat(a); out nat(a))";
         const string call = "var y : nat(0) := 0 : nat(0) : nat(0);\nvar p : " + T + " := proc({a} in n:nat(a); out y:nat(a)) {\n  y : nat(a) := n : nat(a);\n  |> [y:nat(a)]\n  |> [y:nat(a)]\n} : " + T + " : " + T + ";\ncall p : " + T + " [5/a] (5 : nat(5) : nat(5) : nat(5); y:nat(5)) end;\n|> [y:nat(5)]\n|> [y:nat(5)]\n|> [y:nat(5)]\n|> [y:nat(5)]\n";
         Assert.Equal((0, "prog.lw: checked\n"), LoopW.Check(call));
+        // The translation's procedure generalizes over a, which the right side of e's equation
+        // holds free: its type check fails, and so does the run.
+        string capture = call.Replace("var y", "var e : (0 = a) := |- (0 = a) : (0 = a);\nvar y").Replace("[y:nat(5)]", "[e:(0 = a), y:nat(5)]") + "|> [e:(0 = a), y:nat(5)]\n";
+        var (code, output) = LoopW.Check(capture);
+        Assert.Equal(1, code);
+        Assert.StartsWith("FunTypeChecker.TypeError", output);
     }
 
     [Fact]
